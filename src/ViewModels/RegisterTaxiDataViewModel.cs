@@ -67,7 +67,7 @@ namespace IS.DaldeNia.UI.Taxi.ViewModels
                 {
                     // The reload replaces the rows, so the previously selected row is found again
                     // by Id to restore the selection.
-                    var newItem = (from row in ((List<TempRegistrationView>) DataCollection.SourceCollection)
+                    var newItem = (from row in ((List<TaxiView>) DataCollection.SourceCollection)
                                    where row.Id == item.Id
                                    select row).FirstOrDefault();
 

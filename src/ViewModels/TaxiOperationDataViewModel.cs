@@ -1,16 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.Core.Data.Domain.Common;
-using IS.DaldeNia.Core.Data.Domain.NSI.Common;
 using IS.DaldeNia.Core.Data.Domain.NSI.Gibdd;
 using IS.DaldeNia.Core.Data.Domain.NSI.Person;
 using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
-using IS.DaldeNia.Core.Data.Domain.Payment;
-using IS.DaldeNia.Core.Data.Domain.Payment.Guard;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -72,6 +68,11 @@ namespace IS.DaldeNia.UI.Taxi.ViewModels
                 ChangeToolbarVisibility();
                 RefreshCollection();
             }
+        }
+
+        public MyCommand AddTaxiCommand
+        {
+            get { return _addTaxiCommand ?? (_addTaxiCommand = new MyCommand(Add) {Caption = "Добавить"}); }
         }
 
         public PersonView CurrentPerson

@@ -7,7 +7,7 @@ namespace IS.DaldeNia.UI.Taxi.Views
     /// <summary>
     /// Edit view that can switch the input mask on the plate-number (GRZ) field on or off.
     /// </summary>
-    public interface ITaxiOperationEditView : IEditView
+    public interface ITaxiOperationEditView : IEditOperationView
     {
         /// <summary>
         /// Adds the plate-number mask. DeleteMaskFromGrz removes it so free text can be entered.

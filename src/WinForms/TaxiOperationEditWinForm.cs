@@ -10,7 +10,6 @@ using IS.DaldeNia.DAL.Taxi;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.UI.Payment.WinForms;
-using IS.DaldeNia.UI.Payment.WinControls;
 
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.UI.Common.Helpers;
 using IS.DaldeNia.UI.Common.ViewModels;
 
