@@ -98,6 +98,12 @@ namespace DevExpress.XtraEditors
             editor.Dock = DockStyle.Fill;
             editor.Validating += (s, e) => Commit();
             Controls.Add(editor);
+            // An empty editor writes null to its bindings.
+            DataBindings.CollectionChanged += (s, e) =>
+                {
+                    var binding = e.Element as Binding;
+                    if (binding != null) binding.DataSourceNullValue = null;
+                };
         }
 
         public event EventHandler EditValueChanged;
@@ -117,6 +123,12 @@ namespace DevExpress.XtraEditors
                 _showing = false;
                 OnEditValueChanged();
             }
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            Commit();
+            base.OnValidating(e);
         }
 
         protected virtual void OnEditValueChanged()
