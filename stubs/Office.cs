@@ -13,11 +13,48 @@ using System.Text.RegularExpressions;
 
 namespace IS.DaldeNia.Stubs
 {
-    internal static class OutputFile
+    /// <summary>A program that opens files on templates and writes them when it is made visible.</summary>
+    public abstract class OfficeApplication<T> where T : OfficeFile
     {
-        public static void Write(string template, string extension, string text)
+        private readonly List<T> _files = new List<T>();
+        private readonly Func<string, T> _open;
+
+        protected OfficeApplication(Func<string, T> open)
         {
-            var path = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(template) + "-" +
+            _open = open;
+        }
+
+        public T Add(string template)
+        {
+            var file = _open(template);
+            _files.Add(file);
+            return file;
+        }
+
+        public bool Visible
+        {
+            set
+            {
+                if (value) foreach (var file in _files) file.Write();
+            }
+        }
+    }
+
+    public abstract class OfficeFile
+    {
+        private readonly string _template;
+
+        protected OfficeFile(string template)
+        {
+            _template = template;
+        }
+
+        public abstract void Write();
+
+        /// <summary>Writes the filled file to the temporary folder and prints its path.</summary>
+        protected void Write(string extension, string text)
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(_template) + "-" +
                                                         DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + extension);
             File.WriteAllText(path, text, Encoding.UTF8);
             Console.WriteLine(path);
@@ -25,36 +62,22 @@ namespace IS.DaldeNia.Stubs
     }
 
     [ProgId("Excel.Application")]
-    public class ExcelApplication
+    public class ExcelApplication : OfficeApplication<ExcelWorkbook>
     {
-        private readonly List<ExcelWorkbook> _workbooks = new List<ExcelWorkbook>();
+        public ExcelApplication()
+            : base(template => new ExcelWorkbook(template))
+        {
+        }
 
         public ExcelApplication Workbooks { get { return this; } }
         public int ReferenceStyle { get; set; }
-
-        public ExcelWorkbook Add(string template)
-        {
-            var workbook = new ExcelWorkbook(template);
-            _workbooks.Add(workbook);
-            return workbook;
-        }
-
-        public bool Visible
-        {
-            set
-            {
-                if (value) foreach (var workbook in _workbooks) workbook.Write();
-            }
-        }
     }
 
-    public class ExcelWorkbook
+    public class ExcelWorkbook : OfficeFile
     {
-        private readonly string _template;
-
         public ExcelWorkbook(string template)
+            : base(template)
         {
-            _template = template;
             var sheet = new ExcelSheet();
             var lines = File.ReadAllLines(template, Encoding.UTF8);
             for (int row = 0; row < lines.Length; row++)
@@ -68,7 +91,7 @@ namespace IS.DaldeNia.Stubs
 
         public Dictionary<int, ExcelSheet> Worksheets { get; private set; }
 
-        public void Write()
+        public override void Write()
         {
             var values = Worksheets[1].Values;
             var rows = values.Keys.Select(k => k.Item1).DefaultIfEmpty().Max();
@@ -84,7 +107,7 @@ namespace IS.DaldeNia.Stubs
                     });
                 text.AppendLine(string.Join(";", fields));
             }
-            OutputFile.Write(_template, ".csv", text.ToString());
+            Write(".csv", text.ToString());
         }
     }
 
@@ -147,38 +170,25 @@ namespace IS.DaldeNia.Stubs
     }
 
     [ProgId("Word.Application")]
-    public class WordApplication
+    public class WordApplication : OfficeApplication<WordDocument>
     {
-        private readonly List<WordDocument> _documents = new List<WordDocument>();
+        public WordApplication()
+            : base(template => new WordDocument(template))
+        {
+        }
 
         public WordApplication Documents { get { return this; } }
-
-        public WordDocument Add(string template)
-        {
-            var document = new WordDocument(template);
-            _documents.Add(document);
-            return document;
-        }
-
-        public bool Visible
-        {
-            set
-            {
-                if (value) foreach (var document in _documents) document.Write();
-            }
-        }
     }
 
-    public class WordDocument
+    public class WordDocument : OfficeFile
     {
         private static readonly Regex Bookmark = new Regex(@"\{([A-Z0-9_]+)\}");
-        private readonly string _template;
         private readonly string _text;
         private readonly Dictionary<string, WordRange> _bookmarks = new Dictionary<string, WordRange>();
 
         public WordDocument(string template)
+            : base(template)
         {
-            _template = template;
             _text = File.ReadAllText(template, Encoding.UTF8);
             foreach (Match match in Bookmark.Matches(_text)) _bookmarks[match.Groups[1].Value] = new WordRange();
         }
@@ -200,9 +210,9 @@ namespace IS.DaldeNia.Stubs
             _bookmarks[name] = range;
         }
 
-        public void Write()
+        public override void Write()
         {
-            OutputFile.Write(_template, ".txt", Bookmark.Replace(_text, m => _bookmarks[m.Groups[1].Value].Text));
+            Write(".txt", Bookmark.Replace(_text, m => _bookmarks[m.Groups[1].Value].Text));
         }
     }
 

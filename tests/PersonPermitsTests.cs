@@ -22,11 +22,6 @@ namespace IS.DaldeNia.Tests
             return permits;
         }
 
-        private static string[] Plates(TaxiOperationDataViewModel permits)
-        {
-            return permits.DataCollection.Cast<TaxiView>().Select(x => x.GRZ).ToArray();
-        }
-
         [Fact]
         public void Current_permits_and_the_archive_of_every_record_of_the_person()
         {

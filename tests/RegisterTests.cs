@@ -23,11 +23,6 @@ namespace IS.DaldeNia.Tests
             return register;
         }
 
-        private static string[] Plates(AbstractDataViewModel model)
-        {
-            return model.DataCollection.Cast<TaxiView>().Select(x => x.GRZ).ToArray();
-        }
-
         [Fact]
         public void Lists_the_inspectorates_permits_in_the_date_range_sorted_by_plate()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Domain.NSI.Person;
@@ -10,6 +11,7 @@ using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
+using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.Taxi.Views;
 using Xunit;
@@ -53,6 +55,11 @@ namespace IS.DaldeNia.Tests
             Db.GetDAO<SpecialDocumentDAO>().Save(document);
             Db.Commit();
             return taxi.Id;
+        }
+
+        protected static string[] Plates(AbstractDataViewModel model)
+        {
+            return model.DataCollection.Cast<TaxiView>().Select(x => x.GRZ).ToArray();
         }
 
         protected static string CaptureOutput(Action action)

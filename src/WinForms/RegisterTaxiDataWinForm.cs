@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Forms;
 using IS.DaldeNia.UI.Common.Views;
+using IS.DaldeNia.UI.Common.WinControls;
 using IS.DaldeNia.UI.Taxi.ViewModels;
 using IS.DaldeNia.UI.Taxi.ViewModels.Reports;
 using IS.DaldeNia.UI.Taxi.Views;
@@ -38,8 +39,8 @@ namespace IS.DaldeNia.UI.Taxi.WinForms
 
         private void AddDate(string caption, string property)
         {
-            var date = new DateTimePicker {Format = DateTimePickerFormat.Short, Width = 100};
-            date.DataBindings.Add("Value", _viewModel, property, true, DataSourceUpdateMode.OnPropertyChanged);
+            var date = new CurrentDateEdit {Size = new System.Drawing.Size(100, 20)};
+            date.DataBindings.Add("EditValue", _viewModel, property, true);
             TopPanel.Controls.Add(new Label {Text = caption, AutoSize = true, Padding = new Padding(0, 6, 0, 0)});
             TopPanel.Controls.Add(date);
         }

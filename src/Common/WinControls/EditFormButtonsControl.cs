@@ -17,7 +17,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
             _cancel.Location = new Point(700, 6);
             _save.Click += (s, e) =>
                 {
-                    FindForm().Validate();
+                    FindForm().ValidateChildren();
                     _viewModel.Save();
                 };
             _cancel.Click += (s, e) => _viewModel.Cancel();
