@@ -1,11 +1,13 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Domain.NSI.Person;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Taxi.ViewModels;
+using IS.DaldeNia.UI.Taxi.WinForms;
 using Xunit;
 
 namespace IS.DaldeNia.Tests
@@ -91,6 +93,21 @@ namespace IS.DaldeNia.Tests
             permits.DataCollection.MoveCurrentToPosition(1);
             permits.DeleteCommand.Execute();
             Assert.Equal(new[] {"А 111 АА 86"}, Plates(permits));
+        }
+
+        [Fact]
+        public void The_window_makes_its_first_row_current_when_the_archive_is_shown()
+        {
+            var person = AddPerson("Иванов Иван Иванович");
+            AddPermit(person, "А 111 АА 86", DateTime.Today);
+            var archived = AddPermit(person, "В 222 ВВ 86", DateTime.Today.AddYears(-5), DateTime.Today.AddDays(-1));
+            using (var form = new TaxiOperationDataWinForm(person))
+            {
+                form.Show();
+                var archive = form.Controls.Cast<Control>().SelectMany(x => x.Controls.Cast<Control>()).OfType<CheckBox>().Single();
+                archive.Checked = true;
+                Assert.Equal(archived, ((TaxiOperationDataViewModel) archive.DataBindings[0].DataSource).SelectedItem.Id);
+            }
         }
 
         private class GuardControl : Platform.Core.Data.DomainObject

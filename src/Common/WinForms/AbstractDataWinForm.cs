@@ -58,7 +58,11 @@ namespace IS.DaldeNia.UI.Common.WinForms
             _showing = true;
             _grid.DataSource = _viewModel.DataCollection.Cast<T>().ToList();
             _showing = false;
-            ShowCurrent();
+            // The grid focuses its first row: with none current, that row becomes the model's current row.
+            if (_viewModel.DataCollection.CurrentItem == null && _viewModel.DataCollection.Count > 0)
+                _viewModel.DataCollection.MoveCurrentToPosition(0);
+            else
+                ShowCurrent();
         }
 
         private void ShowCurrent()
