@@ -106,8 +106,8 @@ namespace IS.DaldeNia.UI.Taxi.ViewModels
             barTop.Commands.Add(ShowCommand);
             barTop.Commands.Add(PrintCommand);
             barTop.Commands.Add(ImportGroupCommand);
-            // These commands are added to the shared group on every rebuild, without clearing the
-            // group first.
+            // The shared group is cleared too, so a rebuild does not add the imports again.
+            ImportGroupCommand.Commands.Clear();
             ImportGroupCommand.Commands.Add(Import1);
             ImportGroupCommand.Commands.Add(ImportMurmansk);
         }

@@ -131,58 +131,64 @@ namespace IS.DaldeNia.UI.Taxi.ViewModels.Reports
                 throw new Exception("Печать документа не поддерживается в OpenOffice.");
 
             var wordApp = WordHelper.OpenWorkbook();
-            var doc = WordHelper.GetDoc(Core.Data.Consts.PrintTypeConsts.PrintTaxi, ref wordApp, null, true);
+            dynamic doc = null;
+            try
+            {
+                doc = WordHelper.GetDoc(Core.Data.Consts.PrintTypeConsts.PrintTaxi, ref wordApp, null, true);
 
-            WordHelper.SetTemplate(doc, wordApp, "SERIE", taxiSpecialDocument.SpecialDocumentBlock.Serie);
-            // The permit number is left-padded with zeros to six digits, e.g. 42 becomes "000042".
-            WordHelper.SetTemplate(doc, wordApp, "NUMBER", taxiSpecialDocument.Number.ToString().PadLeft(6, '0'));
-            // заявитель
-            var full_name = personView.Name + " " + ReportHelper.RemoveCommas(personView.Address, Common.ClientOptionManager.RemoveCommas) + " " + personView.IdentityDocument + " " +
-                       (!personView.IdentityDocumentIssueDate.HasValue ? "" : (", выдан " + personView.IdentityDocumentIssueDate.Value.Date.ToShortDateString() + " г."));
-            // Upper-cased before splitting, so line lengths are measured on the final text.
-            full_name = full_name.ToUpper();
-            // The applicant text is spread over five form lines: the first holds up to 30
-            // characters and the next four up to 40 each, broken at whitespace. Anything beyond
-            // these lines is not printed.
-            WordHelper.SetTemplate(doc, wordApp, "NAME1", ReportHelper.GetFirstTillWhitespace(full_name, 30), 30, -1f, true);
-            var str2 = ReportHelper.GetRestFromWhitespace(full_name, 30, 0);
-            WordHelper.SetTemplate(doc, wordApp, "NAME2", ReportHelper.GetFirstTillWhitespace(str2, 40), 40, -1f, true);
-            var str3 = ReportHelper.GetRestFromWhitespace(str2, 40, 0);
-            WordHelper.SetTemplate(doc, wordApp, "NAME3", ReportHelper.GetFirstTillWhitespace(str3, 40), 40, -1f, true);
-            var str4 = ReportHelper.GetRestFromWhitespace(str3, 40, 0);
-            WordHelper.SetTemplate(doc, wordApp, "NAME4", ReportHelper.GetFirstTillWhitespace(str4, 40), 40, -1f, true);
-            var str5 = ReportHelper.GetRestFromWhitespace(str4, 40, 0);
-            WordHelper.SetTemplate(doc, wordApp, "NAME5", ReportHelper.GetFirstTillWhitespace(str5, 40), 40, -1f, true);
+                WordHelper.SetTemplate(doc, wordApp, "SERIE", taxiSpecialDocument.SpecialDocumentBlock.Serie);
+                // The permit number is left-padded with zeros to six digits, e.g. 42 becomes "000042".
+                WordHelper.SetTemplate(doc, wordApp, "NUMBER", taxiSpecialDocument.Number.ToString().PadLeft(6, '0'));
+                // заявитель
+                var full_name = personView.Name + " " + ReportHelper.RemoveCommas(personView.Address, Common.ClientOptionManager.RemoveCommas) + " " + personView.IdentityDocument + " " +
+                           (!personView.IdentityDocumentIssueDate.HasValue ? "" : (", выдан " + personView.IdentityDocumentIssueDate.Value.Date.ToShortDateString() + " г."));
+                // Upper-cased before splitting, so line lengths are measured on the final text.
+                full_name = full_name.ToUpper();
+                // The applicant text is spread over five form lines: the first holds up to 30
+                // characters and the next four up to 40 each, broken at whitespace. Anything beyond
+                // these lines is not printed.
+                WordHelper.SetTemplate(doc, wordApp, "NAME1", ReportHelper.GetFirstTillWhitespace(full_name, 30), 30, -1f, true);
+                var str2 = ReportHelper.GetRestFromWhitespace(full_name, 30, 0);
+                WordHelper.SetTemplate(doc, wordApp, "NAME2", ReportHelper.GetFirstTillWhitespace(str2, 40), 40, -1f, true);
+                var str3 = ReportHelper.GetRestFromWhitespace(str2, 40, 0);
+                WordHelper.SetTemplate(doc, wordApp, "NAME3", ReportHelper.GetFirstTillWhitespace(str3, 40), 40, -1f, true);
+                var str4 = ReportHelper.GetRestFromWhitespace(str3, 40, 0);
+                WordHelper.SetTemplate(doc, wordApp, "NAME4", ReportHelper.GetFirstTillWhitespace(str4, 40), 40, -1f, true);
+                var str5 = ReportHelper.GetRestFromWhitespace(str4, 40, 0);
+                WordHelper.SetTemplate(doc, wordApp, "NAME5", ReportHelper.GetFirstTillWhitespace(str5, 40), 40, -1f, true);
 
-            // марка и модель
-            WordHelper.SetTemplate(doc, wordApp, "MARK", taxi.Mark, 30, -1f, true);
-            WordHelper.SetTemplate(doc, wordApp, "MODEL", taxi.Model, 30, -1f, true);
-            // ГРЗ
-            WordHelper.SetTemplate(doc, wordApp, "GRZ", taxi.GRZ, 15, -1f, true);
-            // срок действия
-            WordHelper.SetTemplate(doc, wordApp, "STARTDATEDD", String.Format("{0:dd}", taxi.OperationDate));
-            // Day, month and year go into separate form fields, e.g. 05.03.2020 becomes "05",
-            // "03", "2020".
-            WordHelper.SetTemplate(doc, wordApp, "STARTDATEMM", String.Format("{0:MM}", taxi.OperationDate));
-            WordHelper.SetTemplate(doc, wordApp, "STARTDATEYYYY", String.Format("{0:yyyy}", taxi.OperationDate));
-            WordHelper.SetTemplate(doc, wordApp, "ENDDATEDD", String.Format("{0:dd}", taxi.EndDateCertificate));
-            WordHelper.SetTemplate(doc, wordApp, "ENDDATEMM", String.Format("{0:MM}", taxi.EndDateCertificate));
-            WordHelper.SetTemplate(doc, wordApp, "ENDDATEYYYY", String.Format("{0:yyyy}", taxi.EndDateCertificate));
-            // должностное лицо
-            if (!string.IsNullOrEmpty(bossname))
-                WordHelper.SetTemplate(doc, wordApp, "INSPECTOR", bossname);
-            else
-                WordHelper.SetTemplate(doc, wordApp, "INSPECTOR", taxi.Inspector.Post + " " + taxi.Inspector.InitialsName);
-            // The issue date is the moment of printing, not a stored value.
-            WordHelper.SetTemplate(doc, wordApp, "ISSUEDATEDD", String.Format("{0:dd}", DateTime.Now));
-            WordHelper.SetTemplate(doc, wordApp, "ISSUEDATEMM", String.Format("{0:MM}", DateTime.Now));
-            WordHelper.SetTemplate(doc, wordApp, "ISSUEDATEYYYY", String.Format("{0:yyyy}", DateTime.Now));
+                // марка и модель
+                WordHelper.SetTemplate(doc, wordApp, "MARK", taxi.Mark, 30, -1f, true);
+                WordHelper.SetTemplate(doc, wordApp, "MODEL", taxi.Model, 30, -1f, true);
+                // ГРЗ
+                WordHelper.SetTemplate(doc, wordApp, "GRZ", taxi.GRZ, 15, -1f, true);
+                // срок действия
+                WordHelper.SetTemplate(doc, wordApp, "STARTDATEDD", String.Format("{0:dd}", taxi.OperationDate));
+                // Day, month and year go into separate form fields, e.g. 05.03.2020 becomes "05",
+                // "03", "2020".
+                WordHelper.SetTemplate(doc, wordApp, "STARTDATEMM", String.Format("{0:MM}", taxi.OperationDate));
+                WordHelper.SetTemplate(doc, wordApp, "STARTDATEYYYY", String.Format("{0:yyyy}", taxi.OperationDate));
+                WordHelper.SetTemplate(doc, wordApp, "ENDDATEDD", String.Format("{0:dd}", taxi.EndDateCertificate));
+                WordHelper.SetTemplate(doc, wordApp, "ENDDATEMM", String.Format("{0:MM}", taxi.EndDateCertificate));
+                WordHelper.SetTemplate(doc, wordApp, "ENDDATEYYYY", String.Format("{0:yyyy}", taxi.EndDateCertificate));
+                // должностное лицо
+                if (!string.IsNullOrEmpty(bossname))
+                    WordHelper.SetTemplate(doc, wordApp, "INSPECTOR", bossname);
+                else
+                    WordHelper.SetTemplate(doc, wordApp, "INSPECTOR", taxi.Inspector.Post + " " + taxi.Inspector.InitialsName);
+                // The issue date is the moment of printing, not a stored value.
+                WordHelper.SetTemplate(doc, wordApp, "ISSUEDATEDD", String.Format("{0:dd}", DateTime.Now));
+                WordHelper.SetTemplate(doc, wordApp, "ISSUEDATEMM", String.Format("{0:MM}", DateTime.Now));
+                WordHelper.SetTemplate(doc, wordApp, "ISSUEDATEYYYY", String.Format("{0:yyyy}", DateTime.Now));
 
-            // особые отметки
-            WordHelper.SetTemplate(doc, wordApp, "SPECIALNOTES", taxi.SpecialNote, 30, -1f, true);          
-
-            // Освобождение
-           WordHelper.ReleaseWord(wordApp, doc);
+                // особые отметки
+                WordHelper.SetTemplate(doc, wordApp, "SPECIALNOTES", taxi.SpecialNote, 30, -1f, true);
+            }
+            finally
+            {
+                // Освобождение
+                WordHelper.ReleaseWord(wordApp, doc);
+            }
 
         }
     }
