@@ -108,11 +108,11 @@ namespace IS.DaldeNia.UI.Taxi.ViewModels
             barTop.Commands.Add(ImportGroupCommand);
             // The shared group is cleared too, so a rebuild does not add the imports again.
             ImportGroupCommand.Commands.Clear();
-            ImportGroupCommand.Commands.Add(Import1);
+            ImportGroupCommand.Commands.Add(ImportHMAO);
             ImportGroupCommand.Commands.Add(ImportMurmansk);
         }
 
-        private MyParentCommand Import1
+        private MyParentCommand ImportHMAO
         {
             get
             {
