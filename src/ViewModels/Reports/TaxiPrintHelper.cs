@@ -63,7 +63,7 @@ namespace IS.DaldeNia.UI.Taxi.ViewModels.Reports
                     values[i, 1] = String.Format("{0:dd.MM.yyyy}", view.DateIncludeInRegister);
                     values[i, 2] = view.ResolutionSerie;
                     values[i, 3] = view.ResolutionNumber;
-                    values[i, 4] = String.Format("{0:dd.MM.yyyy}", view.StartDate); ;
+                    values[i, 4] = String.Format("{0:dd.MM.yyyy}", view.StartDate);
                     values[i, 5] = String.Format("{0:dd.MM.yyyy}", view.EndDateCertificate);
                     values[i, 6] = view.PersonGroupName;
                     values[i, 7] = view.PersonName;
